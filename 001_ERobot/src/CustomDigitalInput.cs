@@ -109,7 +109,7 @@ namespace E_Robot
             {
                 // State Off maps to HIGH and any other state maps to LOW, and ToString shows these
                 // as "<" and ">". Keep the two in step.
-                if (pinConfig.InputType == InputType.Voltage)
+                if (pinConfig.InputType == CustomInputType.Signal)
                 {
                     sb.Append(string.Format("({0}({1},{2},{3})==TRUE){4}", name, pinConfig.PinNumber,
                             pinConfig.Value, pinConfig.State == OnOffState.Off ? "HIGH" : "LOW", logicalOperator));
@@ -117,7 +117,7 @@ namespace E_Robot
                 else
                 {
                     sb.Append(string.Format("({0}({1},{2})==TRUE){3}", "edge", pinConfig.PinNumber,
-                            pinConfig.Edge == Edge.Falling ? "FALLING_EDGE" : "RISING_EDGE", logicalOperator));
+                            pinConfig.Edge == CustomInputEdge.Negative ? "FALLING_EDGE" : "RISING_EDGE", logicalOperator));
                 }
             }
             // Removes the operator after the last parenthesised condition.
@@ -140,7 +140,7 @@ namespace E_Robot
             List<string> methods = new List<string>();
             foreach (CustomInputPinConfiguration pin in PinsConfigurations)
             {
-                if (pin.InputType == InputType.Voltage)
+                if (pin.InputType == CustomInputType.Signal)
                 {
                     methods.Add(string.Format("{0}({1},{2},{3})", name, pin.PinNumber,
                             pin.Value, pin.State == OnOffState.Off ? "HIGH" : "LOW"));
@@ -148,7 +148,7 @@ namespace E_Robot
                 else
                 {
                     methods.Add(string.Format("{0}({1},{2})", "edge", pin.PinNumber,
-                            pin.Edge == Edge.Falling ? "FALLING_EDGE" : "RISING_EDGE"));
+                            pin.Edge == CustomInputEdge.Negative ? "FALLING_EDGE" : "RISING_EDGE"));
                 }
 
             }
@@ -163,7 +163,7 @@ namespace E_Robot
             {
                 if (pinConfig.Used)
                 {
-                    if (pinConfig.InputType == InputType.Voltage)
+                    if (pinConfig.InputType == CustomInputType.Signal)
                     {
                         sb.Append(string.Format("[IN{0}{1}{2}],", pinConfig.PinNumber, 
                             pinConfig.State == OnOffState.Off ? "<" : ">",
@@ -172,7 +172,7 @@ namespace E_Robot
                     else
                     {
                         sb.Append(string.Format("[IN{0}:{1}],", pinConfig.PinNumber, 
-                            pinConfig.Edge == Edge.Falling ? "FALLING_EDGE" : "RISING_EDGE"));
+                            pinConfig.Edge == CustomInputEdge.Negative ? "FALLING_EDGE" : "RISING_EDGE"));
                     }
                 }
             }

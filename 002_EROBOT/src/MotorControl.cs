@@ -141,15 +141,15 @@ namespace E_ROBOT
         /// <summary>
         /// Направление движения
         /// </summary>
-        public Direction Direction
+        public MotorDirection Direction
         {
             get 
             {
                 // Direction comes from the slider's sign: 0 is Stop, positive is Forward, negative
                 // is Backward.
-                if (trackBar1.Value == 0) return E_ROBOT.Direction.Stop;
-                if (trackBar1.Value > 0) return E_ROBOT.Direction.Forward;
-                return E_ROBOT.Direction.Backward;                
+                if (trackBar1.Value == 0) return MotorDirection.Stop;
+                if (trackBar1.Value > 0) return MotorDirection.Forward;
+                return MotorDirection.Backward;                
             }
         }
 

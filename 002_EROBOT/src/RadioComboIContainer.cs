@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using E_Robot;
 
 namespace E_ROBOT
 {
@@ -11,7 +12,7 @@ namespace E_ROBOT
         /// Mirrors the radio buttons: None while rdio_none is checked, Sense while rdio_sense is
         /// checked.
         /// </summary>
-        private RadioComboIContainerState state;
+        private SensorState state;
         private string innerText = string.Empty;
         private bool use;
 
@@ -37,7 +38,7 @@ namespace E_ROBOT
             this.rdio_sense.Enabled = false;
             this.comboBox1.Enabled = false;
 
-            state = RadioComboIContainerState.None;
+            state = SensorState.None;
 
             // Index 0 is the first of the three sensitivity items, so SelectedText has an item to
             // return. No outside SelectedIndexChanged subscriber exists yet, so this notifies
@@ -51,7 +52,7 @@ namespace E_ROBOT
         /// </summary>
         [Category("My Propoerties")]
         [DefaultValue("")]
-        public RadioComboIContainerState State
+        public SensorState State
         {
             get
             {
@@ -72,7 +73,7 @@ namespace E_ROBOT
                         stateChanged(this, new EventArgs());
                     // Any value other than None selects the Sense radio. Both buttons share
                     // groupBox1, so checking one unchecks the other.
-                    if (value == RadioComboIContainerState.None)
+                    if (value == SensorState.None)
                         rdio_none.Checked = true;
                     else 
                     {
@@ -355,7 +356,7 @@ namespace E_ROBOT
             // ComboBox. The None state itself is set by rdio_none_CheckedChanged.
             if (this.rdio_sense.Checked == true)
             {
-                this.State = RadioComboIContainerState.Sense;
+                this.State = SensorState.Sense;
                 comboBox1.Enabled = true;
             }
             else
@@ -368,7 +369,7 @@ namespace E_ROBOT
         private void rdio_none_CheckedChanged(object sender, EventArgs e)
         {
             if (this.rdio_none.Checked == true)
-                this.State = RadioComboIContainerState.None;
+                this.State = SensorState.None;
         }
 
        

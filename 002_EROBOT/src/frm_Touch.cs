@@ -56,7 +56,7 @@ namespace E_ROBOT
             // IndexOutOfRangeException, and null entries are skipped.
             for (int i = 0; i < InputsConfig.Length; i++)
             {
-                if (InputsConfig[i] != null && InputsConfig[i].Used && InputsConfig[i].Type != InputDevices.None)
+                if (InputsConfig[i] != null && InputsConfig[i].Used && InputsConfig[i].Type != InputDevices.Touch)
                 {
                     this.Containers[i].Enabled = false;
                     this.Containers[i].Text = this.Containers[i].Text + " уже используется ";
@@ -84,7 +84,7 @@ namespace E_ROBOT
             this.Containers[7] = this.radioContainer8;
             for (int i = 0; i < InputsConfig.Length; i++)
             {
-                if (InputsConfig[i] != null && InputsConfig[i].Used && InputsConfig[i].Type != InputDevices.None)
+                if (InputsConfig[i] != null && InputsConfig[i].Used && InputsConfig[i].Type != InputDevices.Touch)
                 {
                     this.Containers[i].Enabled = false;
              
@@ -97,12 +97,12 @@ namespace E_ROBOT
                 // marked used and is saved again on OK.
                 foreach (TouchPinConfiguration config in currentTouch.PinsConfigurations)
                 {
-                    this.Containers[config.PinNumber - 1].Choice = (config.State == SensorState.HIGH) ? RadioContainerChoice.FirstChoice : RadioContainerChoice.SecondChoice;
+                    this.Containers[config.PinNumber - 1].Choice = (config.State == SensorState.Sense) ? RadioContainerChoice.FirstChoice : RadioContainerChoice.SecondChoice;
                     this.Containers[config.PinNumber - 1].Used = true; // to mark as used
                 }
 
                 // Index 1 is OR; every other operator shows as index 0.
-                if (currentTouch.CombinationOperator == LogicalOperator.LogicalOR)
+                if (currentTouch.CombinationOperator == LogicalOperator.OR_OR)
                     cmbo_logicOper.SelectedIndex = 1;
                 else
                     cmbo_logicOper.SelectedIndex = 0;
@@ -141,12 +141,12 @@ namespace E_ROBOT
                     config.Used = true;
                     config.PinNumber = i + 1;
 
-                    // FirstChoice maps to HIGH and anything else to LOW, the inverse of the
-                    // constructor mapping.
+                    // FirstChoice maps to Sense and anything else to None, as the constructor
+                    // shows them.
                     if (this.Containers[i].Choice == RadioContainerChoice.FirstChoice)
-                        config.State = SensorState.HIGH;
+                        config.State = SensorState.Sense;
                     else
-                        config.State = SensorState.LOW;
+                        config.State = SensorState.None;
 
                     this.TouchTask.AddPinConfig(config);
                 }

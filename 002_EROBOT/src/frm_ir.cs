@@ -76,10 +76,10 @@ namespace E_ROBOT
 
             foreach (IRPinConfiguration pinConfig in currentIR.PinsConfigurations)
             {
-                // PinNumber is 1-based. Close maps to the first radio choice and Far to the
+                // PinNumber is 1-based. Sense maps to the first radio choice and None to the
                 // second, and OK maps them back the same way.
                 Containers[pinConfig.PinNumber - 1].Choice = 
-                    pinConfig.State == SensorState.Close ? 
+                    pinConfig.State == SensorState.Sense ? 
                     RadioContainerChoice.FirstChoice : 
                     RadioContainerChoice.SecondChoice;
 
@@ -88,14 +88,14 @@ namespace E_ROBOT
 
             switch (currentIR.CombinationOperator)
             {
-                case LogicalOperator.And:
+                case LogicalOperator.AND_AND:
                     cmbo_logicOper.SelectedIndex = 0;
                     break;
 
-                case LogicalOperator.Or:
+                case LogicalOperator.OR_OR:
                     cmbo_logicOper.SelectedIndex = 1;
                     break;
-                // Unknown operators fall back to the first item, And.
+                // Unknown operators fall back to the first item, &&.
                 default:
                     cmbo_logicOper.SelectedIndex = 0;
                     break;
@@ -129,7 +129,7 @@ namespace E_ROBOT
                     pinConfig.Used = true;
                     pinConfig.PinNumber = i + 1;
                     pinConfig.State = Containers[i].Choice == RadioContainerChoice.FirstChoice ?
-                        SensorState.Close : SensorState.Far;
+                        SensorState.Sense : SensorState.None;
                     IrTask.AddPinConfig(pinConfig);
                 }
             }

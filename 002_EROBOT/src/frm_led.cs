@@ -39,7 +39,7 @@ namespace E_ROBOT
 
             //Отображение настроек выходов
             for (int i = 0; i < OutputsConfig.Length; i++)
-                if (OutputsConfig[i] != null && OutputsConfig[i].Used && OutputsConfig[i].Type != OutputDevices.LED)
+                if (OutputsConfig[i] != null && OutputsConfig[i].Used && OutputsConfig[i].Type != OutputDevices.Led)
                 {
                     // Only outputs held by a non-LED device are disabled. Outputs already used by
                     // another LED stay selectable.
@@ -69,7 +69,7 @@ namespace E_ROBOT
 
             //Отображение настроек выходов
             for (int i = 0; i < OutputsConfig.Length; i++)
-                if (OutputsConfig[i] != null && OutputsConfig[i].Used && OutputsConfig[i].Type != OutputDevices.LED)
+                if (OutputsConfig[i] != null && OutputsConfig[i].Used && OutputsConfig[i].Type != OutputDevices.Led)
                 {
                     Containers[i].Enabled = false;
                     Containers[i].Text += " уже используется ";
@@ -80,9 +80,9 @@ namespace E_ROBOT
             {
                 // PinNumber is 1-based, so pin 1 sets Containers[0].
                 Containers[pin.PinNumber - 1].Used = true;
-                // OFF shows as FirstChoice and any other state as SecondChoice. btn_ok_Click reads
+                // On shows as FirstChoice ("Вкл") and Off as SecondChoice. btn_ok_Click reads
                 // this mapping back, so a reopened step shows the same choices.
-                Containers[pin.PinNumber - 1].Choice = (pin.State != OnOffState.OFF) ? RadioContainerChoice.SecondChoice : RadioContainerChoice.FirstChoice;
+                Containers[pin.PinNumber - 1].Choice = (pin.State == OnOffState.On) ? RadioContainerChoice.FirstChoice : RadioContainerChoice.SecondChoice;
             }
 
             //Установка цвета фона
@@ -116,9 +116,9 @@ namespace E_ROBOT
                     config.Used = true;
                     // Back to the 1-based pin number: Containers[2] gives PinNumber 3.
                     config.PinNumber = i + 1;
-                    // FirstChoice gives OFF and SecondChoice gives ON, the inverse of the
-                    // constructor's mapping.
-                    config.State = (Containers[i].Choice == RadioContainerChoice.FirstChoice) ? OnOffState.OFF : OnOffState.ON;
+                    // FirstChoice ("Вкл") gives On and SecondChoice gives Off, as the
+                    // constructor shows them.
+                    config.State = (Containers[i].Choice == RadioContainerChoice.FirstChoice) ? OnOffState.On : OnOffState.Off;
                     LedTask.AddPinConfig(config);
                 }
             //Если ни один из них не выбран то считаем, что задача не может быть создана
