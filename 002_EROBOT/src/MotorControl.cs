@@ -75,10 +75,10 @@ namespace E_ROBOT
                 if (!(value < minSpeed || value > maxSpeed)) 
                     if (value != speed)
                     {
-                        // Setting numericUpDown1.Value raises ValueChanged, which re-enters this
-                        // setter while speed still holds the old value.
-                        numericUpDown1.Value = value;
+                        // speed is stored first, so the ValueChanged callback of numericUpDown1
+                        // re-enters with an equal value and SpeedChanged fires once.
                         speed = value;
+                        numericUpDown1.Value = value;
                         trackBar1.Value = value;
                         Invalidate();
                         if (SpeedChanged != null)

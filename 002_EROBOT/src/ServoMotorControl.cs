@@ -47,12 +47,13 @@ namespace E_ROBOT
                     && (value <= max)
                     && value != this.value)
                 {
-                    // Both child controls are updated before the field. Their limits always mirror
-                    // min and max, so the range check above also keeps these assignments inside
-                    // the limits the controls accept.
+                    // The field is stored before the child controls are updated, so the callback of
+                    // numericUpDown1 re-enters with an equal value and ValueChanged fires once.
+                    // Their limits always mirror min and max, so the range check above also keeps
+                    // these assignments inside the limits the controls accept.
+                    this.value = value;
                     this.trackBar1.Value = value;
                     this.numericUpDown1.Value = value;
-                    this.value = value;
                     this.Invalidate();
                     if (ValueChanged != null)
                         ValueChanged(this, new EventArgs());

@@ -88,6 +88,7 @@ namespace E_ROBOT
         private void btn_ok_Click(object sender, EventArgs e)
         {
             RemoteControleTask = new RemoteControl();
+            RemoteControleTask.BackgroundColor = backgroundColor;
             // Pressing OK with no key selected ends the dialog as Cancel. The new
             // RemoteControleTask is then left without keys.
             if (this.keys != 0)

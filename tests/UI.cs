@@ -1,0 +1,68 @@
+using System;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    /// <summary>
+    /// Finds and works the controls of forms shown under Xvfb.
+    /// </summary>
+    static class UI
+    {
+        public static T Get<T>(Control owner, string name) where T : Control
+        {
+            return (T)owner.Controls.Find(name, true)[0];
+        }
+
+        public static T Show<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static void Click(Control owner, string name)
+        {
+            Get<Button>(owner, name).PerformClick();
+        }
+
+        /// <summary>
+        /// Once a visible form that fits opens, act runs on it from inside the modal loop that shows it.
+        /// </summary>
+        public static void WhenOpen(Func<Form, bool> fits, Action<Form> act)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Visible && fits(f))
+                    {
+                        timer.Stop();
+                        act(f);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        public static void WhenOpen<T>(Action<T> act) where T : Form
+        {
+            WhenOpen(f => f is T, f => act((T)f));
+        }
+
+        /// <summary>
+        /// Presses OK on the next colour dialog, which keeps the colour it was opened with.
+        /// </summary>
+        public static void AcceptColorDialog()
+        {
+            WhenOpen(f => f.GetType().Name == "DialogForm", f =>
+            {
+                foreach (Control c in f.Controls)
+                    if (c is Button && c.Text == "OK")
+                        ((Button)c).PerformClick();
+            });
+        }
+    }
+}
