@@ -9,12 +9,12 @@ namespace Tests
 {
     public class DialogTests
     {
-        static RadioContainer Container(Form dlg, int pin)
+        internal static RadioContainer Container(Form dlg, int pin)
         {
             return UI.Get<RadioContainer>(dlg, "radioContainer" + pin);
         }
 
-        static void Choose(Form dlg, int pin, RadioContainerChoice choice)
+        internal static void Choose(Form dlg, int pin, RadioContainerChoice choice)
         {
             Container(dlg, pin).Used = true;
             Container(dlg, pin).Choice = choice;

@@ -53,6 +53,22 @@ namespace Tests
         }
 
         /// <summary>
+        /// Types the path into the next file dialog and presses its Save or Open button.
+        /// </summary>
+        public static void AcceptFileDialog(string path)
+        {
+            WhenOpen(f => f.GetType().Name == "DialogForm", f =>
+            {
+                foreach (Control c in f.Controls)
+                    if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+                        c.Text = path;
+                foreach (Control c in f.Controls)
+                    if (c is Button && (c.Text == "Save" || c.Text == "Open"))
+                        ((Button)c).PerformClick();
+            });
+        }
+
+        /// <summary>
         /// Presses OK on the next colour dialog, which keeps the colour it was opened with.
         /// </summary>
         public static void AcceptColorDialog()
