@@ -19,6 +19,7 @@ namespace E_ROBOT
             this.WritePBbar = new System.Windows.Forms.ProgressBar();
             this.btn_stop = new System.Windows.Forms.Button();
             this.StartTimer = new System.Windows.Forms.Timer(this.components);
+            this.TimeOutTimer = new System.Windows.Forms.Timer(this.components);
             this.lbl_msg = new System.Windows.Forms.Label();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.label1 = new System.Windows.Forms.Label();
@@ -46,6 +47,11 @@ namespace E_ROBOT
             // 
             this.StartTimer.Interval = 1000;
             this.StartTimer.Tick += new System.EventHandler(this.StartTimer_Tick);
+            // 
+            // TimeOutTimer
+            // 
+            this.TimeOutTimer.Interval = 3000;
+            this.TimeOutTimer.Tick += new System.EventHandler(this.TimeOutTimer_Tick);
             // 
             // lbl_msg
             // 
@@ -102,6 +108,7 @@ namespace E_ROBOT
         private System.Windows.Forms.ProgressBar WritePBbar;
         private System.Windows.Forms.Button btn_stop;
         private System.Windows.Forms.Timer StartTimer;
+        private System.Windows.Forms.Timer TimeOutTimer;
         private System.Windows.Forms.Label lbl_msg;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Label label1;

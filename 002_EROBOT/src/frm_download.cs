@@ -32,9 +32,10 @@ namespace E_ROBOT
             InitializeComponent();
             this.PortName = portName;
 
-            // The path is built on the system drive, for example C:\MRT\main.hex.
-            DriveInfo driveInf = new DriveInfo(Path.GetPathRoot(Environment.SystemDirectory));
-            DirectoryInfo directory = new DirectoryInfo(driveInf.Name + "\\MRT");
+            // The path is built on the system drive, for example C:\MRT\main.hex, or /MRT/main.hex
+            // under Mono, which has no system directory.
+            DriveInfo driveInf = new DriveInfo(Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar));
+            DirectoryInfo directory = new DirectoryInfo(Path.Combine(driveInf.Name, "MRT"));
 
             this.compiledHEX = directory.FullName + "\\main.hex";
         }
@@ -47,7 +48,7 @@ namespace E_ROBOT
                 System.Threading.Thread.Sleep(100);
                 // The wait ends on the first received byte or when TimeOutOK becomes true.
                 // DoEvents keeps the dialog painting while it spins.
-                TimeOutOK = false;
+                StartTimeOut();
                 while (true)
                 {
                     Application.DoEvents();
@@ -85,7 +86,7 @@ namespace E_ROBOT
 
                 com.Write(bytebuf, 0, BuffLength);
                 System.Threading.Thread.Sleep(100);
-                TimeOutOK = false;
+                StartTimeOut();
                 while (true)
                 {
                     Application.DoEvents();
@@ -114,6 +115,16 @@ namespace E_ROBOT
         int hexCodeCount;
         bool ForceStopOK = false;
         bool TimeOutOK = false;
+        /// <summary>
+        /// A wait for the board starts: TimeOutTimer sets TimeOutOK when the board has not answered
+        /// within its interval.
+        /// </summary>
+        void StartTimeOut()
+        {
+            TimeOutOK = false;
+            TimeOutTimer.Enabled = false;
+            TimeOutTimer.Enabled = true;
+        }
         bool SendHexCodeError = false;
         /// <summary>
         /// The image is sent as full pages of BufSize bytes, then a final shorter block. The
@@ -161,7 +172,7 @@ namespace E_ROBOT
                     }
                     com.Write(btSt, 0, btSt.Length);
                     System.Threading.Thread.Sleep(100);
-                    TimeOutOK = false;
+                    StartTimeOut();
                     while (true)
                     {
                         Application.DoEvents();
@@ -216,7 +227,7 @@ namespace E_ROBOT
                     }
                     com.Write(btSt, 0, btSt.Length);
                     System.Threading.Thread.Sleep(100);
-                    TimeOutOK = false;
+                    StartTimeOut();
                     while (true)
                     {
                         Application.DoEvents();
@@ -239,6 +250,10 @@ namespace E_ROBOT
                         msgError += ReadStringResource("msg_commerror_checkcable");
                         Interaction.MsgBox(msgError, MsgBoxStyle.Critical, ReadStringResource("msg_Error"));
                         Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+                    }
+                    else
+                    {
+                        WritePBbar.Value = WritePBbar.Maximum;
                     }
                 }
                 else
@@ -521,8 +536,8 @@ namespace E_ROBOT
                 //-- ESC S
                 //****************
                 btSt = new byte[2] { 0x1B, (byte)'S' };
-                string msgErr = ReadStringResource("commerror_timeout") + "\r\n";
-                msgErr += ReadStringResource("commerror_checkcable");
+                string msgErr = ReadStringResource("msg_commerror_timeout") + "\r\n";
+                msgErr += ReadStringResource("msg_commerror_checkcable");
                 // This step succeeds only if the reply contains "SRCBOOT" anywhere.
                 RecievedString = SendReceiveComm(serialPort, btSt, 2, msgErr);
 
@@ -550,7 +565,7 @@ namespace E_ROBOT
                 //-- V
                 //****************
                 btSt = new byte[1] { (byte)'V' };
-                msgErr = ReadStringResource("commerror_timeout") + "\r\n";
+                msgErr = ReadStringResource("msg_commerror_timeout") + "\r\n";
                 msgErr += ReadStringResource("msg_commerror_checkcable");
                 // Only a timeout is checked here. The content of the reply to 'V' is not examined.
                 RecievedString = SendReceiveComm(serialPort, btSt, 1, msgErr);
@@ -749,6 +764,12 @@ namespace E_ROBOT
             StartTimer.Enabled = false;
             DownloadProgram();
 
+        }
+
+        private void TimeOutTimer_Tick(object sender, EventArgs e)
+        {
+            TimeOutTimer.Enabled = false;
+            TimeOutOK = true;
         }
 
         private void btn_stop_Click(object sender, EventArgs e)

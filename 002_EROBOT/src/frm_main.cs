@@ -224,7 +224,9 @@ namespace E_ROBOT
 
         private void btn_download_Click(object sender, EventArgs e)
         {
-            new frm_download(cmbo_port.Text).ShowDialog();
+            // Disposing the dialog stops its timers with it.
+            using (frm_download dlg = new frm_download(cmbo_port.Text))
+                dlg.ShowDialog();
         }
 
         /// <summary>
