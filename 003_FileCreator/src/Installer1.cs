@@ -30,8 +30,9 @@ namespace FileCreator
             //copy files to DRABELIO folder
             FileInfo currentDir = new FileInfo(Assembly.GetExecutingAssembly().Location);
             // The target drive is the one holding the system directory, not the install drive.
-            DriveInfo sysDrive = new DriveInfo(Path.GetPathRoot(Environment.SystemDirectory));
-            DirectoryInfo drabelioFolder = new DirectoryInfo(sysDrive.Name + "\\DRABELIO");
+            // Under Mono there is no system directory; the root there is "/" and the folder /DRABELIO.
+            DriveInfo sysDrive = new DriveInfo(Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar));
+            DirectoryInfo drabelioFolder = new DirectoryInfo(Path.Combine(sysDrive.Name, "DRABELIO"));
             if (!drabelioFolder.Exists)
                 drabelioFolder.Create();
             
