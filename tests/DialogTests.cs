@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using E_Robot;
 using E_ROBOT;
@@ -215,6 +216,23 @@ namespace Tests
             Assert.True(up.Enabled);
             UI.Click(dlg, "btn_ok");
             Assert.Equal(DialogResult.Cancel, dlg.DialogResult);
+        }
+    
+
+        [Fact]
+        public void HelpSaysSoWhenItsFileIsMissing()
+        {
+            frm_ir dlg = UI.Show(new frm_ir(new InputPinConfiguration[0]));
+            Button help = UI.Get<Button>(dlg, "btn_help");
+            help.Visible = true;
+            string message = null;
+            UI.WhenOpen(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                message = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                f.Close();
+            });
+            help.PerformClick();
+            Assert.Equal("Help not found", message);
         }
     }
 }

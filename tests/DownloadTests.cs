@@ -180,5 +180,18 @@ namespace Tests
                 Assert.False(dlg.Visible);
             }
         }
+    
+
+        [Fact]
+        public void CancelDuringTheSyncStopsTheDownload()
+        {
+            WriteImage(100);
+            using (Board board = new Board("--stop-after 0"))
+            {
+                UI.WhenOpen<frm_download>(d => UI.Click(d, "btn_stop"));
+                using (frm_download dlg = Download(board))
+                    Assert.Equal(new[] { "Загрузка остановлена" }, shown);
+            }
+        }
     }
 }
