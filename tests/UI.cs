@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Tests
@@ -27,16 +29,18 @@ namespace Tests
 
         /// <summary>
         /// Once a visible form that fits opens, act runs on it from inside the modal loop that shows it.
+        /// Forms already open, left by earlier tests, are passed over.
         /// </summary>
         public static void WhenOpen(Func<Form, bool> fits, Action<Form> act)
         {
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f.Visible && fits(f))
+                    if (f.Visible && fits(f) && !before.Contains(f))
                     {
                         timer.Stop();
                         act(f);

@@ -19,33 +19,22 @@ namespace E_Robot
             item.Parent = Parent;
             base.InsertItem(index, item);
             if (TaskInserted != null)
-                TaskInserted(new InsertTaskEventArgs(item));
+                TaskInserted(new InsertTaskEventArgs());
         }
 
         protected override void RemoveItem(int index)
         {
-            Task item = this[index];
             base.RemoveItem(index);
             if (TaskDeleted != null)
-                TaskDeleted(new DeleteTaskEventArgs(item));
+                TaskDeleted(new DeleteTaskEventArgs());
         }
     }
 
     public class InsertTaskEventArgs : EventArgs
     {
-        public InsertTaskEventArgs(Task task)
-        {
-            Task = task;
-        }
-        public Task Task { get; private set; }
     }
 
     public class DeleteTaskEventArgs : EventArgs
     {
-        public DeleteTaskEventArgs(Task task)
-        {
-            Task = task;
-        }
-        public Task Task { get; private set; }
     }
 }
