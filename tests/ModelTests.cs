@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using E_Robot;
 using Xunit;
 
@@ -58,7 +59,7 @@ namespace Tests
             Assert.NotSame(motor.Configurations[3], copy.Configurations[3]);
 
             Delay delay = new Delay { Interval = new TimeSpan(1, 25, 2, 3, 4) };
-            Assert.Equal("\r\nDELAY(1,2,3,4);", delay.GetCode());
+            Assert.Equal("\r\nDELAY(49,2,3,4);", delay.GetCode());
             Assert.Equal(delay.GetCode(), delay.Clone().GetCode());
 
             Assert.Equal("\r\nSTOP();", new Stop().GetCode());
@@ -138,9 +139,37 @@ namespace Tests
         [Fact]
         public void EachLogicalOperatorHasItsCText()
         {
-            string[] texts = { "&&", "||", "^^", "&", "|", "^", "&&" };
+            string[] texts = { "&&", "||", "^", "&", "|", "^", "&&" };
             for (int i = 0; i < texts.Length; i++)
                 Assert.Equal("\r\nif(IR(1,0,NONE)==TRUE" + texts[i] + "IR(2,950,SENSE)==TRUE)\r\n{\r\n}", NewIR((LogicalOperator)i, 1, 2).GetCode());
+            Touch touch = new Touch { CombinationOperator = LogicalOperator.XOR_XOR };
+            touch.AddPinConfig(new TouchPinConfiguration { PinNumber = 1, Used = true });
+            touch.AddPinConfig(new TouchPinConfiguration { PinNumber = 2, Used = true });
+            Assert.Equal("\r\nif(TOUCH(1, RELEASED)==TRUE^TOUCH(2, RELEASED)==TRUE)\r\n{\r\n}", touch.GetCode());
+        }
+
+        [Fact]
+        public void AnUnusedPinIsNotTested()
+        {
+            IR ir = NewIR(LogicalOperator.AND_AND, 1);
+            ir.AddPinConfig(new IRPinConfiguration { PinNumber = 3, Used = false, State = SensorState.Sense });
+            Assert.Equal("\r\nif(IR(1,0,NONE)==TRUE)\r\n{\r\n}", ir.GetCode());
+            Assert.Equal("IR : [IN1]=[NONE]{", ir.ToString());
+        }
+
+        [Fact]
+        public void AMovedSensorStepReportsToItsNewRootAlone()
+        {
+            FieldInfo inserted = typeof(TaskCollection).GetField("TaskInserted", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (PinCompositeTask step in new PinCompositeTask[] { new IR(), new Touch(), new Cds(), new UltraSound(), new CustomDigitalInput() })
+            {
+                MainTask first = new MainTask(), second = new MainTask();
+                first.SubTasks.Add(step);
+                first.SubTasks.Remove(step);
+                second.SubTasks.Add(step);
+                Delegate handlers = (Delegate)inserted.GetValue(step.SubTasks);
+                Assert.Same(second, Assert.Single(handlers.GetInvocationList()).Target);
+            }
         }
 
         [Fact]

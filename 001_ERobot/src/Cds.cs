@@ -19,8 +19,8 @@ namespace E_Robot
         }
 
         /// <summary>
-        /// Assigning the same parent again unhooks the root handlers first, which keeps a single
-        /// subscription; a null value throws.
+        /// The root handlers of the old parent are unhooked before the new parent's root is hooked,
+        /// so a moved step sends its events once, to its current root; a null value throws.
         /// </summary>
         public override CompositeTask Parent
         {
@@ -30,7 +30,7 @@ namespace E_Robot
             }
             set
             {
-                if (value == parent)
+                if (parent != null)
                 {
                     SubTasks.TaskInserted -= new Action<InsertTaskEventArgs>(parent.Root.TaskAdded);
                     SubTasks.TaskDeleted -= new Action<DeleteTaskEventArgs>(parent.Root.TaskDeleted);
@@ -57,7 +57,7 @@ namespace E_Robot
         public override PinConfigurationCollection<PinConfiguration> PinsConfigurations
         { get; protected set; }
         /// <summary>
-        /// The condition lists every pin, used or not, joined by the chosen operator; unknown
+        /// The condition lists every used pin, joined by the chosen operator; unknown
         /// operators become "&amp;&amp;".
         /// </summary>
         public override string GetCode()
@@ -82,7 +82,8 @@ namespace E_Robot
                     logicalOperator = "^";
                     break;
                 case LogicalOperator.XOR_XOR:
-                    logicalOperator = "^^";
+                    // C has no "^^"; each condition is 0 or 1, so "^" is their logical xor.
+                    logicalOperator = "^";
                     break;
                 default:
                     logicalOperator = "&&";
@@ -93,6 +94,8 @@ namespace E_Robot
             // Sense is written as threshold 950 with LIGHT, and any other state as 0 with DARK.
             foreach (CdsPinConfiguration pinConfig in PinsConfigurations)
             {
+                if (!pinConfig.Used)
+                    continue;
                 if (pinConfig.State == SensorState.Sense)
                     sb.Append(string.Format("{0}({1},{2},{3})==TRUE{4}", ResourcesManager.ReadStringResource("CDS_FUNC"), pinConfig.PinNumber, 950, "LIGHT", logicalOperator));
                 else

@@ -33,8 +33,8 @@ namespace E_Robot
         }
 
         /// <summary>
-        /// Re-setting the same parent unhooks the root handlers before rehooking them, which avoids
-        /// duplicate events; null throws.
+        /// The root handlers of the old parent are unhooked before the new parent's root is hooked,
+        /// so a moved step sends its events once, to its current root; a null value throws.
         /// </summary>
         public override CompositeTask Parent
         {
@@ -44,7 +44,7 @@ namespace E_Robot
             }
             set
             {
-                if (value == parent)
+                if (parent != null)
                 {
                     SubTasks.TaskInserted -= new Action<InsertTaskEventArgs>(parent.Root.TaskAdded);
                     SubTasks.TaskDeleted -= new Action<DeleteTaskEventArgs>(parent.Root.TaskDeleted);
@@ -97,7 +97,8 @@ namespace E_Robot
                     logicalOperator = "^";
                     break;
                 case LogicalOperator.XOR_XOR:
-                    logicalOperator = "^^";
+                    // C has no "^^"; each condition is 0 or 1, so "^" is their logical xor.
+                    logicalOperator = "^";
                     break;
                 default:
                     logicalOperator = "&&";
@@ -107,6 +108,8 @@ namespace E_Robot
             sb.Append(string.Format("\r\nif("));
             foreach (CustomInputPinConfiguration pinConfig in PinsConfigurations)
             {
+                if (!pinConfig.Used)
+                    continue;
                 // State Off maps to HIGH and any other state maps to LOW, and ToString shows these
                 // as "<" and ">". Keep the two in step.
                 if (pinConfig.InputType == CustomInputType.Signal)

@@ -37,9 +37,9 @@ namespace E_Robot
         /// </summary>
         public override string GetCode()
         {
-            // The message is placed inside quotes without escaping.
+            // The message is placed inside quotes with its backslashes and quotes escaped.
             if (DataSource == InputData.Message)
-                return "\r\n" + ResourcesManager.ReadStringResource("DEBUG_FUNC") + "(\"" + Message + "\");";
+                return "\r\n" + ResourcesManager.ReadStringResource("DEBUG_FUNC") + "(\"" + Message.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\");";
             return "\r\n" + ResourcesManager.ReadStringResource("DEBUG_INPUT_FUNC") + "(" + Input + ");";            
         }
         public override string ToString()

@@ -17,11 +17,11 @@ namespace E_Robot
         /// </summary>
         public override string GetCode()
         {
-            // Passes the time as components, for example 90.5 s becomes (0,1,30,500). Days are
-            // dropped, so 25 h is emitted as 1 h.
+            // Passes the time as components, for example 90.5 s becomes (0,1,30,500). Whole days
+            // count as hours, so 25 h is emitted as 25 h.
             StringBuilder sb = new StringBuilder();
             sb.Append("\r\n"+ResourcesManager.ReadStringResource("DELAY_FUNC")+"(");
-            sb.Append(Interval.Hours);
+            sb.Append((int)Interval.TotalHours);
             sb.Append(",");
             sb.Append(Interval.Minutes);
             sb.Append(",");

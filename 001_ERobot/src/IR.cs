@@ -59,7 +59,8 @@ namespace E_Robot
                     logicalOperator = "^";
                     break;
                 case LogicalOperator.XOR_XOR:
-                    logicalOperator = "^^";
+                    // C has no "^^"; each condition is 0 or 1, so "^" is their logical xor.
+                    logicalOperator = "^";
                     break;
                 default:
                     logicalOperator = "&&";
@@ -67,10 +68,11 @@ namespace E_Robot
             }
 
             sb.Append(string.Format("\r\nif("));
-            // Every pin in the collection is emitted, whether or not it is marked Used; ToString,
-            // by contrast, lists only used pins.
+            // Only the pins marked Used are tested, as ToString lists them.
             foreach (IRPinConfiguration pinConfig in PinsConfigurations)
             {
+                if (!pinConfig.Used)
+                    continue;
                 if (pinConfig.State == SensorState.Sense)
                     sb.Append(string.Format("{0}({1},{2},{3})==TRUE{4}", ResourcesManager.ReadStringResource("IR_FUNC"), pinConfig.PinNumber,950,"SENSE", logicalOperator));
                 else
@@ -103,10 +105,10 @@ namespace E_Robot
             }
             set
             {
-                // When the same parent is assigned again, the handlers are removed before being
-                // added so the root does not receive each event twice. Both branches dereference
-                // parent.Root, so a null value throws.
-                if (value == parent)
+                // The handlers on the old parent's root are removed before the new root's are
+                // added, so no root receives each event twice or keeps a moved step. Both branches
+                // dereference parent.Root, so a null value throws.
+                if (parent != null)
                 {
                     SubTasks.TaskInserted -= new Action<InsertTaskEventArgs>(parent.Root.TaskAdded);
                     SubTasks.TaskDeleted -= new Action<DeleteTaskEventArgs>(parent.Root.TaskDeleted);

@@ -35,10 +35,9 @@ namespace E_Robot
         /// </summary>
         public override string GetCode()
         {
-            // The message goes inside C quotes unescaped, so a quote or backslash in it changes
-            // the emitted string.
+            // A backslash or quote in the message is escaped, so the C string holds the same text.
             if (DataSource == InputData.Message)
-                return "\r\n" + ResourcesManager.ReadStringResource("LCD_FUNC") + "(\"" + Message + "\");";
+                return "\r\n" + ResourcesManager.ReadStringResource("LCD_FUNC") + "(\"" + Message.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\");";
             return "\r\n" + ResourcesManager.ReadStringResource("LCD_INPUT_FUNC") + "(" + Input + ");";
         }
         public override string ToString()

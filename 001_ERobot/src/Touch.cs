@@ -24,11 +24,11 @@ namespace E_Robot
             {
                 return parent;
             }
-            // Re-assigning the current parent detaches the root handlers before reattaching them,
-            // so events reach the root once. A null parent throws.
+            // The handlers on the old parent's root are detached before the new root's are attached,
+            // so events reach the current root once. A null parent throws.
             set
             {
-                if (value == parent)
+                if (parent != null)
                 {
                     SubTasks.TaskInserted -= new Action<InsertTaskEventArgs>(parent.Root.TaskAdded);
                     SubTasks.TaskDeleted -= new Action<DeleteTaskEventArgs>(parent.Root.TaskDeleted);
@@ -56,7 +56,7 @@ namespace E_Robot
         { get; protected set; }
 
         /// <summary>
-        /// Every pin is emitted, used or not, and an unknown operator defaults to "&amp;&amp;".
+        /// Only the used pins are tested, and an unknown operator defaults to "&amp;&amp;".
         /// </summary>
         public override string GetCode()
         {
@@ -80,7 +80,8 @@ namespace E_Robot
                     logicalOperator = "^";
                     break;
                 case LogicalOperator.XOR_XOR:
-                    logicalOperator = "^^";
+                    // C has no "^^"; each condition is 0 or 1, so "^" is their logical xor.
+                    logicalOperator = "^";
                     break;
                 default:
                     logicalOperator = "&&";
@@ -90,6 +91,8 @@ namespace E_Robot
             sb.Append(string.Format("\r\nif("));
             foreach (TouchPinConfiguration pinConfig in PinsConfigurations)
             {
+                if (!pinConfig.Used)
+                    continue;
                 if (pinConfig.State == SensorState.Sense)
                     sb.Append(string.Format("{0}({1}, {2})==TRUE{3}", ResourcesManager.ReadStringResource("TOUCH_FUNC"), pinConfig.PinNumber, "PRESSED", logicalOperator));
                 else

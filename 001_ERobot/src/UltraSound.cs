@@ -19,8 +19,8 @@ namespace E_Robot
         }
 
         /// <summary>
-        /// A same-parent assignment removes the root handlers before adding them again, so only one
-        /// subscription remains; a null value throws.
+        /// The root handlers of the old parent are unhooked before the new parent's root is hooked,
+        /// so a moved step sends its events once, to its current root; a null value throws.
         /// </summary>
         public override CompositeTask Parent
         {
@@ -30,7 +30,7 @@ namespace E_Robot
             }
             set
             {
-                if (value == parent)
+                if (parent != null)
                 {
                     SubTasks.TaskInserted -= new Action<InsertTaskEventArgs>(parent.Root.TaskAdded);
                     SubTasks.TaskDeleted -= new Action<DeleteTaskEventArgs>(parent.Root.TaskDeleted);
