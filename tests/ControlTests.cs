@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using E_Robot;
 using E_ROBOT;
@@ -104,6 +105,42 @@ namespace Tests
             UI.Get<NumericUpDown>(delay, "numericUpDown1").Value = 35;
             Assert.Equal(35, delay.Value);
             Assert.Equal(4, changed.Count);
+
+            Counter resized = new Counter();
+            delay.Resize += resized.Handle;
+            int slider = UI.Get<TrackBar>(delay, "trackBar1").Width;
+            delay.Width += 100;
+            Assert.Equal(1, resized.Count);
+            Assert.Equal(slider + 100, UI.Get<TrackBar>(delay, "trackBar1").Width);
+        }
+
+        [Fact]
+        public void AMinimumAboveTheMaximumPushesTheMaximumAlong()
+        {
+            ServoMotorControl servo = new ServoMotorControl();
+            DelayControl delay = new DelayControl();
+            CustomInputControl input = new CustomInputControl();
+            MotorControl motor = new MotorControl();
+            servo.Min = 5;
+            delay.Min = 5;
+            input.Min = 5;
+            motor.MinSpeed = 20;
+            Assert.Equal(new[] { 5, 5, 5, 20 }, new[] { servo.Value, delay.Value, input.Value, motor.Speed });
+            Assert.Equal(new[] { 5, 5, 5, 20 }, new[] { servo.Max, delay.Max, input.Max, motor.MaxSpeed });
+            servo.Max = -5;
+            Assert.Equal(-5, servo.Value);
+            Assert.Equal(-5, servo.Min);
+        }
+
+        [Fact]
+        public void AMaximumOfTenIsWrittenByTheDesigner()
+        {
+            foreach (Control control in new Control[] { new ServoMotorControl(), new DelayControl(), new CustomInputControl() })
+            {
+                PropertyDescriptor max = TypeDescriptor.GetProperties(control)["Max"];
+                max.SetValue(control, 10);
+                Assert.True(max.ShouldSerializeValue(control), control.GetType().Name);
+            }
         }
 
         [Fact]
@@ -130,8 +167,11 @@ namespace Tests
             input.Type = CustomInputControl.CustomInputType.Edge;
             Assert.True(edge.Enabled);
             Assert.False(signal.Enabled);
-            input.Edge = CustomInputControl.CustomInputEdge.Positive;
+            ComboBox edges = UI.Get<ComboBox>(input, "cmbo_edge");
+            edges.SelectedItem = "Восходящий";
             Assert.Equal(CustomInputControl.CustomInputEdge.Positive, input.Edge);
+            input.Edge = CustomInputControl.CustomInputEdge.Negative;
+            Assert.Equal("Нисходящий", edges.SelectedItem);
             input.State = CustomInputControl.CustomInputState.Low;
             Assert.Equal(CustomInputControl.CustomInputState.Low, input.State);
             input.Used = false;

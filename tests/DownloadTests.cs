@@ -125,17 +125,19 @@ namespace Tests
         [Fact]
         public void TheImageIsSentToTheBoardPageByPage()
         {
-            byte[] image = WriteImage(1000);
+            byte[] image = WriteImage(1025);
             using (Board board = new Board("--page-size 256"))
             using (frm_download dlg = Download(board))
             {
-                Thread.Sleep(200);
+                ProgressBar progress = UI.Get<ProgressBar>(dlg, "WritePBbar");
+                Assert.Equal(5, progress.Maximum);
+                Assert.Equal(5, progress.Value);
+                // The dialog's closing timer, three seconds on, must not download again.
+                for (Stopwatch wait = Stopwatch.StartNew(); wait.ElapsedMilliseconds < 3500; Thread.Sleep(20))
+                    Application.DoEvents();
                 Assert.Equal(image, File.ReadAllBytes(board.Received));
                 lock (board.Frames)
-                    Assert.Equal(new[] { "frame 256", "frame 256", "frame 256", "frame 232" }, board.Frames);
-                ProgressBar progress = UI.Get<ProgressBar>(dlg, "WritePBbar");
-                Assert.Equal(4, progress.Maximum);
-                Assert.Equal(4, progress.Value);
+                    Assert.Equal(new[] { "frame 256", "frame 256", "frame 256", "frame 256", "frame 1" }, board.Frames);
                 Assert.Empty(shown);
             }
         }
@@ -178,6 +180,19 @@ namespace Tests
                 Assert.Equal(256, new FileInfo(board.Received).Length);
                 Assert.Equal(1, UI.Get<ProgressBar>(dlg, "WritePBbar").Value);
                 Assert.False(dlg.Visible);
+                Assert.Equal(new[] { "frm_downloadErrors" }, shown);
+            }
+        }
+
+        [Fact]
+        public void ABoardUnpluggedMidTransferEndsInTheErrorDialog()
+        {
+            WriteImage(1000);
+            using (Board board = new Board("--page-size 256 --hang-up-after 8"))
+            using (frm_download dlg = Download(board))
+            {
+                Assert.Equal(256, new FileInfo(board.Received).Length);
+                Assert.Equal(new[] { "frm_downloadErrors" }, shown);
             }
         }
     

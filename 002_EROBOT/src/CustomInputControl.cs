@@ -125,7 +125,7 @@ namespace E_ROBOT
             }
         }
         [Browsable(true)]
-        [DefaultValue("Title")]
+        [DefaultValue("")]
         [Category("My Propoerties")]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [EditorBrowsable(EditorBrowsableState.Always)]
@@ -156,7 +156,7 @@ namespace E_ROBOT
                 return value;
             }
             // Out-of-range values are clamped by calling this setter again with Min or Max. Min
-            // must not exceed Max, or the two branches keep calling each other.
+            // never exceeds Max, as each of the two pushes the other along.
             set
             {
                 if (value < min)
@@ -178,7 +178,7 @@ namespace E_ROBOT
             }
         }
         [Category("My Propoerties")]
-        [DefaultValue(10)]
+        [DefaultValue(0)]
         public int Max
         {
             get
@@ -193,6 +193,8 @@ namespace E_ROBOT
                     // clamps to the new bound. Example: changing Max from 10 to 5 while Value is 8
                     // leaves Value at 5.
                     this.max = value;
+                    if (value < min)
+                        this.min = value;
                     this.trckBar_value.Maximum = value;
                     this.numUpDown_value.Maximum = value;
                     if (value < this.value)
@@ -213,6 +215,8 @@ namespace E_ROBOT
                 if (value != min)
                 {
                     this.min = value;
+                    if (value > max)
+                        this.max = value;
                     this.trckBar_value.Minimum = value;
                     this.numUpDown_value.Minimum = value;
                     if (value > this.value)
@@ -342,8 +346,8 @@ namespace E_ROBOT
             this.cmbo_edge.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbo_edge.FormattingEnabled = true;
             this.cmbo_edge.Items.AddRange(new object[] {
-            "Восходящий",
-            "Нисходящий"});
+            "Нисходящий",
+            "Восходящий"});
             this.cmbo_edge.Location = new System.Drawing.Point(8, 14);
             this.cmbo_edge.Name = "cmbo_edge";
             this.cmbo_edge.Size = new System.Drawing.Size(128, 21);

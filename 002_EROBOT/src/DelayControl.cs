@@ -35,7 +35,8 @@ namespace E_ROBOT
             {
                 return value;
             }
-            // Out-of-range values clamp by calling this setter again, so Min must not exceed Max.
+            // Out-of-range values clamp by calling this setter again; Min and Max push each other
+            // along, so Min never exceeds Max.
             // value is stored before trackBar1 and numericUpDown1 are updated, which lets their
             // re-entrant callback stop at the equality check.
             set
@@ -56,7 +57,7 @@ namespace E_ROBOT
             }
         }
         [Category("My Propoerties")]
-        [DefaultValue(10)]
+        [DefaultValue(0)]
         public int Max
         {
             get
@@ -69,6 +70,8 @@ namespace E_ROBOT
                 {
                     // max is stored first, so any re-entrant Value call clamps to the new bound.
                     this.max = value;
+                    if (value < min)
+                        this.min = value;
                     this.trackBar1.Maximum = value;
                     this.numericUpDown1.Maximum = value;
                     if (value < this.value)
@@ -88,6 +91,8 @@ namespace E_ROBOT
                 if (value != min)
                 {
                     this.min = value;
+                    if (value > max)
+                        this.max = value;
                     this.trackBar1.Minimum = value;
                     this.numericUpDown1.Minimum = value;
                     if (value > this.value)
@@ -107,7 +112,7 @@ namespace E_ROBOT
         public string MidText
         {
             get { return midText; }
-            set { midText = value; lbl_middle.Text = value; lbl_middle.Invalidate(); }
+            set { midText = value; lbl_middle.Text = value; lbl_middle.Location = new Point((this.Width - this.lbl_middle.Width) / 2, this.lbl_middle.Location.Y); lbl_middle.Invalidate(); }
         }
         [Category("My Propoerties")]
         [DefaultValue("")]
@@ -131,8 +136,9 @@ namespace E_ROBOT
         }
         protected override void OnResize(EventArgs e)
         {
-            // Centres lbl_middle horizontally. Example: a width of 437 and a label width of 41
-            // give x = 198. This is recomputed only on resize.
+            // Centres lbl_middle horizontally, as MidText does. Example: a width of 437 and a label
+            // width of 41 give x = 198.
+            base.OnResize(e);
             this.lbl_middle.Location = new Point((this.Width - this.lbl_middle.Width) / 2, this.lbl_middle.Location.Y);
         }
 

@@ -102,6 +102,7 @@ namespace E_ROBOT
                 if (value != maxSpeed)
                 {
                     maxSpeed = value;
+                    if (value < minSpeed) minSpeed = value;
                     // Both child ranges must follow maxSpeed, because Speed writes the new value
                     // straight into their Value properties.
                     trackBar1.Maximum = maxSpeed;
@@ -128,6 +129,7 @@ namespace E_ROBOT
                 if (value != minSpeed)
                 {
                     minSpeed = value;
+                    if (value > maxSpeed) maxSpeed = value;
                     trackBar1.Minimum = minSpeed;
                     trackBar1.Invalidate();
                     numericUpDown1.Minimum = value;

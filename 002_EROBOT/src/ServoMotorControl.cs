@@ -23,7 +23,7 @@ namespace E_ROBOT
         [System.ComponentModel.Bindable(true)]
         [System.ComponentModel.Description("The title of the control")]
         [System.ComponentModel.Category("My Propoerties")]
-        [System.ComponentModel.DefaultValue("Title")]
+        [System.ComponentModel.DefaultValue("")]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Always)]
         [System.ComponentModel.Browsable(true)]
         public override String Text
@@ -66,7 +66,7 @@ namespace E_ROBOT
             }
         }
         int max;
-        [System.ComponentModel.DefaultValue(10)]
+        [System.ComponentModel.DefaultValue(0)]
         [System.ComponentModel.Category("My Propoerties")]
         public int Max
         {
@@ -78,6 +78,9 @@ namespace E_ROBOT
                     // The child limits change before any clamp, so the clamped value below is
                     // assignable to both controls.
                     max = value;
+                    // The bounds push each other along, as the child controls' do, so the clamps in
+                    // Value never call each other without end.
+                    if (value < min) min = value;
                     this.trackBar1.Maximum = value;
                     this.numericUpDown1.Maximum = value;
                     // Lowering Max below the current value pulls Value down to the new maximum and
@@ -96,6 +99,7 @@ namespace E_ROBOT
                 if (value != min)
                 {
                     min = value;
+                    if (value > max) max = value;
                     this.trackBar1.Minimum = value;
                     this.numericUpDown1.Minimum = value;
                     // Raising Min above the current value pushes Value up to the new minimum.

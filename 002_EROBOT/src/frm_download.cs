@@ -75,6 +75,8 @@ namespace E_ROBOT
             }
             catch
             {
+                // A failed write or read leaves no reply, not the previous command's.
+                rBuf = new byte[1];
             }
         }
 
@@ -251,6 +253,10 @@ namespace E_ROBOT
                         Interaction.MsgBox(msgError, MsgBoxStyle.Critical, ReadStringResource("msg_Error"));
                         Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
                     }
+                    else if (response[0] != 13)
+                    {
+                        SendHexCodeError = true;
+                    }
                     else
                     {
                         WritePBbar.Value = WritePBbar.Maximum;
@@ -260,12 +266,15 @@ namespace E_ROBOT
                 {
                     SendHexCodeError = true;
                 }
-                // This throw lands in the empty catch below, so the method always returns
-                // normally. Callers learn the outcome only from SendHexCodeError.
+                // This throw lands in the catch below, so the method always returns normally.
+                // Callers learn the outcome only from SendHexCodeError.
                 throw new Exception("ProjectData.CreateProjectError");
             }
-            catch
+            catch (Exception ex)
             {
+                // Any other exception, such as a failed write to the port, is a failed transfer.
+                if (ex.Message != "ProjectData.CreateProjectError")
+                    SendHexCodeError = true;
             }
         }
 
@@ -379,7 +388,7 @@ namespace E_ROBOT
                             // bytes it is 0x010F, so hexCodeCount becomes 0x0110 (272). Gaps
                             // between records stay zero in the grown array.
                             int codebufsize = recofs + reclen - 1;
-                            if (codebufsize > hexCodeCount)
+                            if (codebufsize >= hexCodeCount)
                             {
                                 hexCode = (byte[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(hexCode, new byte[codebufsize + 1]);
                                 hexCodeCount = codebufsize + 1;
@@ -709,6 +718,9 @@ namespace E_ROBOT
 
                 if (SendHexCodeError)
                 {
+                    frm_downloadErrors dlg = new frm_downloadErrors();
+                    dlg.ShowDialog();
+
                     if (serialPort.IsOpen)
                         serialPort.Close();
                     System.Threading.Thread.Sleep(200);
@@ -727,6 +739,8 @@ namespace E_ROBOT
 
 
                 lbl_msg.Text = "Для запуска программы перезагрузите плату";
+                // The next tick only closes the dialog; it must not start the download again.
+                StartTimer.Tick -= new EventHandler(StartTimer_Tick);
 
                 StartTimer.Tick += delegate (object obj, EventArgs handler)
                 {

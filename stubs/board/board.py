@@ -7,8 +7,9 @@ address bytes with '\\r'; 'b' with 'Y' and the page size in two bytes, big-endia
 'B', a two-byte big-endian length, 'F' and that many data bytes with '\\r'. The data of each frame
 is written, in order, to OUT, and a line "frame <length>" is printed for it.
 
-usage: board.py PORT OUT [--page-size N] [--stop-after N]
-With --stop-after N the board answers N commands, then reads on and answers nothing more."""
+usage: board.py PORT OUT [--page-size N] [--stop-after N] [--hang-up-after N]
+With --stop-after N the board answers N commands, then reads on and answers nothing more; with
+--hang-up-after N it answers N commands, then closes its end of the line, as a board unplugged."""
 import argparse
 import os
 import signal
@@ -56,6 +57,7 @@ def main():
     args.add_argument('out', help='file that receives the image data')
     args.add_argument('--page-size', type=int, default=256)
     args.add_argument('--stop-after', type=int, default=None)
+    args.add_argument('--hang-up-after', type=int, default=None)
     a = args.parse_args()
 
     master, slave = os.openpty()
@@ -84,6 +86,9 @@ def main():
                         print('frame %d' % len(frame), flush=True)
                     os.write(master, reply)
                     answered += 1
+                    if answered == a.hang_up_after:
+                        os.close(master)
+                        signal.pause()
     finally:
         os.remove(a.port)
 
