@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -61,6 +62,9 @@ namespace Tests
         /// </summary>
         public static void AcceptFileDialog(string path)
         {
+            // Mono's file dialog opens on the desktop folder when it has no last folder of its own,
+            // and refuses every name while that folder is missing, as it is on a fresh machine.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             WhenOpen(f => f.GetType().Name == "DialogForm", f =>
             {
                 foreach (Control c in f.Controls)
