@@ -118,13 +118,13 @@ namespace Tests
             ServoMotorControl out3 = UI.Get<ServoMotorControl>(dlg, "servoMotorControl3");
             out3.Used = true;
             out3.Value = 45;
-            UI.Click(dlg, "button3");
+            UI.Click(dlg, "btn_ok");
             Assert.Equal(DialogResult.OK, dlg.DialogResult);
             Assert.Equal("\r\nSERVO(3,45);", dlg.ServoTask.GetCode());
 
             frm_servo edit = UI.Show(new frm_servo(root.OutputsConfig, dlg.ServoTask));
             Assert.Equal(45, UI.Get<ServoMotorControl>(edit, "servoMotorControl3").Value);
-            UI.Click(edit, "button3");
+            UI.Click(edit, "btn_ok");
             Assert.Equal(dlg.ServoTask.GetCode(), edit.ServoTask.GetCode());
         }
 
@@ -167,7 +167,7 @@ namespace Tests
             frm_led led = UI.Show(new frm_led(root.OutputsConfig));
             UI.Click(led, "btn_ok");
             frm_servo servo = UI.Show(new frm_servo(root.OutputsConfig));
-            UI.Click(servo, "button3");
+            UI.Click(servo, "btn_ok");
             frm_remoteControl remote = UI.Show(new frm_remoteControl());
             UI.Click(remote, "btn_ok");
             Assert.Equal(DialogResult.Cancel, ir.DialogResult);

@@ -35,7 +35,7 @@ namespace Tests
             UI.WhenOpen<T>(dlg =>
             {
                 choose(dlg);
-                UI.Click(dlg, dlg is frm_servo ? "button3" : "btn_ok");
+                UI.Click(dlg, "btn_ok");
             });
             UI.Click(main, button);
         }

@@ -16,8 +16,8 @@ namespace E_ROBOT
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frm_servo));
-            this.button2 = new System.Windows.Forms.Button();
-            this.button3 = new System.Windows.Forms.Button();
+            this.btn_cancel = new System.Windows.Forms.Button();
+            this.btn_ok = new System.Windows.Forms.Button();
             this.btn_help = new System.Windows.Forms.Button();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.btn_color = new System.Windows.Forms.Button();
@@ -32,20 +32,20 @@ namespace E_ROBOT
             this.label1 = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
-            this.button2.Location = new System.Drawing.Point(273, 25);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(87, 58);
-            this.button2.TabIndex = 9;
-            this.button2.Text = "Отмена";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
-            this.button3.Location = new System.Drawing.Point(180, 25);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(87, 58);
-            this.button3.TabIndex = 10;
-            this.button3.Text = "ОК";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.btn_cancel.Location = new System.Drawing.Point(273, 25);
+            this.btn_cancel.Name = "btn_cancel";
+            this.btn_cancel.Size = new System.Drawing.Size(87, 58);
+            this.btn_cancel.TabIndex = 9;
+            this.btn_cancel.Text = "Отмена";
+            this.btn_cancel.UseVisualStyleBackColor = true;
+            this.btn_cancel.Click += new System.EventHandler(this.btn_cancel_Click);
+            this.btn_ok.Location = new System.Drawing.Point(180, 25);
+            this.btn_ok.Name = "btn_ok";
+            this.btn_ok.Size = new System.Drawing.Size(87, 58);
+            this.btn_ok.TabIndex = 10;
+            this.btn_ok.Text = "ОК";
+            this.btn_ok.UseVisualStyleBackColor = true;
+            this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             this.btn_help.Location = new System.Drawing.Point(366, 25);
             this.btn_help.Name = "btn_help";
             this.btn_help.Size = new System.Drawing.Size(192, 39);
@@ -170,8 +170,8 @@ namespace E_ROBOT
             this.Controls.Add(this.btn_color);
             this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.btn_help);
-            this.Controls.Add(this.button3);
-            this.Controls.Add(this.button2);
+            this.Controls.Add(this.btn_ok);
+            this.Controls.Add(this.btn_cancel);
             this.Controls.Add(this.servoMotorControl8);
             this.Controls.Add(this.servoMotorControl7);
             this.Controls.Add(this.servoMotorControl6);
@@ -199,8 +199,8 @@ namespace E_ROBOT
         private ServoMotorControl servoMotorControl7;
         private ServoMotorControl servoMotorControl6;
         private ServoMotorControl servoMotorControl5;
-        private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button btn_cancel;
+        private System.Windows.Forms.Button btn_ok;
         private System.Windows.Forms.Button btn_help;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Button btn_color;

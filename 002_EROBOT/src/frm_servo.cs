@@ -84,7 +84,7 @@ namespace E_ROBOT
         }
 
 
-        private void button3_Click(object sender, EventArgs e)
+        private void btn_ok_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.OK;
             ServoTask = new Servo();
@@ -117,7 +117,7 @@ namespace E_ROBOT
             this.Close();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btn_cancel_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
             this.Close();
