@@ -77,7 +77,7 @@ namespace E_ROBOT
             this.chck_used.Size = new System.Drawing.Size(15, 14);
             this.chck_used.TabIndex = 8;
             this.chck_used.UseVisualStyleBackColor = true;
-            this.chck_used.CheckedChanged += new System.EventHandler(this.chck_used_CheckedChanged_1);
+            this.chck_used.CheckedChanged += new System.EventHandler(this.chck_used_CheckedChanged);
             // 
             // trackBar1
             // 
@@ -89,7 +89,7 @@ namespace E_ROBOT
             this.trackBar1.Name = "trackBar1";
             this.trackBar1.Size = new System.Drawing.Size(262, 42);
             this.trackBar1.TabIndex = 7;
-            this.trackBar1.Scroll += new System.EventHandler(this.trackBar1_Scroll_1);
+            this.trackBar1.Scroll += new System.EventHandler(this.trackBar1_Scroll);
             // 
             // numericUpDown1
             // 

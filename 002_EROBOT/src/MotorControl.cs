@@ -184,12 +184,12 @@ namespace E_ROBOT
             }
         }
 
-        private void chck_used_CheckedChanged_1(object sender, EventArgs e)
+        private void chck_used_CheckedChanged(object sender, EventArgs e)
         {
             Used = chck_used.Checked;
         }
 
-        private void trackBar1_Scroll_1(object sender, EventArgs e)
+        private void trackBar1_Scroll(object sender, EventArgs e)
         {
             // Scroll fires on user moves only, not when Speed writes trackBar1.Value.
             Speed = trackBar1.Value;

@@ -103,7 +103,7 @@ namespace E_ROBOT
             this.btn_color.Size = new System.Drawing.Size(119, 15);
             this.btn_color.TabIndex = 42;
             this.btn_color.UseVisualStyleBackColor = false;
-            this.btn_color.Click += new System.EventHandler(this.button1_Click);
+            this.btn_color.Click += new System.EventHandler(this.btn_color_Click);
             // 
             // radioContainer8
             // 

@@ -203,7 +203,7 @@ namespace E_ROBOT
         /// <summary>
         /// Select the background color of Task
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btn_color_Click(object sender, EventArgs e)
         {
             ColorDialog d = new ColorDialog();
             try

@@ -27,7 +27,7 @@ namespace E_ROBOT
         /// Shared CheckedChanged handler for all eleven key checkboxes. Image 0 in each list shows
         /// the released key and image 1 the pressed key.
         /// </summary>
-        private void checkBox10_CheckedChanged(object sender, EventArgs e)
+        private void chck_key_CheckedChanged(object sender, EventArgs e)
         {
             if (((CheckBox)sender).Checked)
             {
