@@ -142,13 +142,13 @@ namespace E_ROBOT
                 // page: Int(999/256) = 3 full pages and a final block of 232 bytes. For 1024
                 // bytes: 3 full pages and a final block of 256. For 0 bytes, Int(-1/256) = -1,
                 // which the next line clamps to 0.
-                int count = (int)Math.Round(Microsoft.VisualBasic.Conversion.Int((double)(hexCodeCount - 1) / (double)BufSize));
+                int count = (int)Math.Round(Microsoft.VisualBasic.Conversion.Int((double)(hexCodeCount - 1) / BufSize));
                 if (count < 0)
                     count = 0;
                 int remainder = hexCodeCount - count * BufSize;
                 // Maximum is the full pages plus one for the final block, so 1000 bytes at 256 per
                 // page gives 4.
-                WritePBbar.Maximum = ((int)Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Microsoft.VisualBasic.CompilerServices.Operators.AddObject(count, Microsoft.VisualBasic.Interaction.IIf(remainder > 0, 1, 0))));
+                WritePBbar.Maximum = Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Microsoft.VisualBasic.CompilerServices.Operators.AddObject(count, Microsoft.VisualBasic.Interaction.IIf(remainder > 0, 1, 0)));
                 int hexCodeIndex = 0;
 
                 SendHexCodeError = false;
@@ -462,7 +462,7 @@ namespace E_ROBOT
                 }
 
                 serialPort.PortName = PortName;
-                serialPort.BaudRate = Convert.ToInt32(115200);
+                serialPort.BaudRate = 115200;
                 serialPort.DataBits = 8;
                 serialPort.Parity = Parity.None;
                 serialPort.StopBits = StopBits.One;
@@ -751,7 +751,7 @@ namespace E_ROBOT
             }
             catch (Exception ex)
             {
-                Interaction.MsgBox(ex.Message.ToString(), MsgBoxStyle.Critical, "E_ROBOT");
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, "E_ROBOT");
                 frm_downloadErrors dlg = new frm_downloadErrors();
                 dlg.ShowDialog();
                 return;
